@@ -1,0 +1,36 @@
+using UnityEngine;
+
+public class Matichange : MonoBehaviour {
+	
+	public Material[] material;
+
+	private Renderer rend;
+	
+	void Start() 
+	{
+		rend = GetComponent<Renderer>();
+		rend.enabled = true;
+
+		if (Camtwo.a == 0)
+        {
+			rend.sharedMaterial = material[0];
+		}
+
+		if (Camtwo.a == 1)
+        {
+			rend.sharedMaterial = material[1];
+		}
+
+		if (Camtwo.a == 2)
+        {
+			rend.sharedMaterial = material[2];
+		}
+	}
+	
+	void Update() 
+	{
+		
+		
+	}
+
+}
