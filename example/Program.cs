@@ -63,11 +63,7 @@ public static class Program {
 			var method = c.GetType ().GetMethod (name, BindingFlags.Public | BindingFlags.Instance, null, Type.EmptyTypes, null);
 			if (method == null || method.DeclaringType.Namespace == "UnityEngine" || c is Behaviour b && !b.enabled)
 				continue;
-			try {
-				method.Invoke (c, null);
-			} catch (TargetInvocationException e) {
-				Console.WriteLine ("exception in " + c.GetType ().Name + "." + name + ": " + e.InnerException);
-			}
+			Engine.Call (c, name);
 			return;
 		}
 		Console.WriteLine ("no switched-on script has a method " + name);

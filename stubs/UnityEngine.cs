@@ -51,12 +51,10 @@ namespace UnityEngine {
 					Call (b, "Start");
 				}
 			}
-			foreach (var b in Live ())
-				if (b.started && b.enabled && b.gameObject.activeInHierarchy)
-					Call (b, "Update");
+			Each ("Update");
 			for (int i = 0; i < invokes.Count; i++) {
 				if (invokes [i].due <= time + 1e-6) {
-					var (due, owner, method) = invokes [i];
+					var (_, owner, method) = invokes [i];
 					invokes.RemoveAt (i--);
 					Call (owner, method);
 				}
@@ -64,9 +62,7 @@ namespace UnityEngine {
 			foreach (var c in coroutines.ToList ())
 				if (c.frame < frameCount && c.due <= time + 1e-6 && coroutines.Contains (c))
 					c.Step ();
-			foreach (var b in Live ())
-				if (b.started && b.enabled && b.gameObject.activeInHierarchy)
-					Call (b, "LateUpdate");
+			Each ("LateUpdate");
 			keys.Clear ();
 			if (pendingScene >= 0)
 				Load ();
@@ -74,6 +70,12 @@ namespace UnityEngine {
 
 		static List<MonoBehaviour> Live () {
 			return objects.SelectMany (o => o.components).OfType<MonoBehaviour> ().ToList ();
+		}
+
+		static void Each (string callback) {
+			foreach (var b in Live ())
+				if (b.started && b.enabled && b.gameObject.activeInHierarchy)
+					Call (b, callback);
 		}
 
 		/// <summary>Ends the old scene's objects with their coroutines and invokes, then builds the new one.</summary>
@@ -108,7 +110,7 @@ namespace UnityEngine {
 		}
 
 		/// <summary>Calls a script's own callback by name, if it has one; an exception is printed and the frame goes on.</summary>
-		internal static void Call (object target, string name) {
+		public static void Call (object target, string name) {
 			var method = target.GetType ().GetMethod (name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null);
 			if (method == null)
 				return;
