@@ -14,13 +14,13 @@ public class Ad_initailization : MonoBehaviour {
 
 
 	/// <summary>
-	/// Every ad scene reaches the shared ad logic through this accessor. It creates _instance on
-	/// the first call and returns that same object afterwards.
+	/// Every ad scene reaches the shared ad logic through this accessor. It creates _instance on an
+	/// object of its own on the first call and returns that same object while it lives.
 	/// </summary>
 	public static  Ad_initailization Instance()
 	{
 		if (_instance == null) {
-			_instance = new Ad_initailization ();
+			_instance = new GameObject ("Ad_initailization").AddComponent<Ad_initailization> ();
 		}
 		return _instance;
 

@@ -19,7 +19,7 @@ public class P_panel : MonoBehaviour {
 		 AudioListener.pause=true;
 			 Admob.Instance().removeBanner("banner");
 		 // Delayed one second so the interstitial requested above has time to load; if the panel
-		 // is disabled sooner, the pending call still runs unless cancelled.
+		 // is disabled sooner, OnDisable cancels the pending call.
 		 Invoke("pads",1f);
 		}
 
@@ -42,6 +42,7 @@ public class P_panel : MonoBehaviour {
 		public void OnDisable()
 		{
 		AudioListener.pause=false;
+		CancelInvoke();
 		Ad_initailization.Instance().DElayPause();
 
 		}

@@ -35,6 +35,7 @@ public class Pausead : MonoBehaviour {
 	}
 	void OnDisable()
 	{
+		CancelInvoke ();
 	}
 
 	// Update is called once per frame

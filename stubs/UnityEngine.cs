@@ -52,13 +52,9 @@ namespace UnityEngine {
 				}
 			}
 			Each ("Update");
-			for (int i = 0; i < invokes.Count; i++) {
-				if (invokes [i].due <= time + 1e-6) {
-					var (_, owner, method) = invokes [i];
-					invokes.RemoveAt (i--);
-					Call (owner, method);
-				}
-			}
+			foreach (var due in invokes.Where (i => i.due <= time + 1e-6).ToList ())
+				if (invokes.Remove (due))
+					Call (due.owner, due.method);
 			foreach (var c in coroutines.ToList ())
 				if (c.frame < frameCount && c.due <= time + 1e-6 && coroutines.Contains (c))
 					c.Step ();
@@ -107,6 +103,10 @@ namespace UnityEngine {
 
 		internal static void Invoke (MonoBehaviour owner, string method, float delay) {
 			invokes.Add ((time + delay, owner, method));
+		}
+
+		internal static void CancelInvoke (MonoBehaviour owner) {
+			invokes.RemoveAll (i => i.owner == owner);
 		}
 
 		/// <summary>Calls a script's own callback by name, if it has one; an exception is printed and the frame goes on.</summary>
@@ -363,6 +363,8 @@ namespace UnityEngine {
 		public void StopCoroutine (Coroutine routine) { Engine.coroutines.Remove (routine); }
 
 		public void Invoke (string method, float time) { Engine.Invoke (this, method, time); }
+
+		public void CancelInvoke () { Engine.CancelInvoke (this); }
 
 		public static void print (object message) { Console.WriteLine ("print: " + message); }
 	}

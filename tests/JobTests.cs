@@ -217,6 +217,12 @@ public class JobTests : GameTest {
 		Assert.False (On ("level_pause") || On ("pauseload") || AudioListener.pause);
 		Assert.Equal (1f, Time.timeScale);
 		game.Pause ();
+		Engine.Wait (4);
+		game.Resume ();
+		Obj ("Complet").SetActive (true);
+		Engine.Wait (3.1f);
+		Assert.True (On ("Acomp"));
+		game.Pause ();
 		game.Restart ();
 		Engine.Frame ();
 		Assert.Equal ((1f, "Gameplay"), (Time.timeScale, Engine.sceneName));

@@ -66,7 +66,7 @@ public class RuleTests : GameTest {
 		game.Resume ();
 		Engine.Wait (1);
 		Assert.False (horn.enabled);
-		Assert.True (FullScreenAds () > ads);
+		Assert.Equal (ads, FullScreenAds ());
 	}
 
 	[Fact]
