@@ -92,7 +92,7 @@ public class Ad_initailization : MonoBehaviour {
 		Admob.Instance ().initAdmob (admob_banner, Admob_interstitial);
 		Admob.Instance ().loadInterstitial ();
 		Advertisement.Initialize (Unity_id);
-		HeyzapAds.Start (hyzapp_id, 0);
+		HeyzapAds.Start (hyzapp_id, HeyzapAds.FLAG_NO_OPTIONS);
 		HZInterstitialAd.Fetch ();
 
 	}

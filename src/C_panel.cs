@@ -14,7 +14,7 @@ public class C_panel : MonoBehaviour {
 		Admob.Instance ().initAdmob ("YOUR_ADMOB_BANNER_ID", "YOUR_ADMOB_INTERSTITIAL_ID");
 		Admob.Instance ().loadInterstitial ();
 		Advertisement.Initialize ("YOUR_UNITY_GAME_ID");
-		HeyzapAds.Start ("YOUR_HEYZAP_PUBLISHER_ID", 0);
+		HeyzapAds.Start ("YOUR_HEYZAP_PUBLISHER_ID", HeyzapAds.FLAG_NO_OPTIONS);
 		HZInterstitialAd.Fetch ();
 
 		// Completing level n stores key "L" + (n+1) = 1. For example, level 7 unlocks L8. Levels

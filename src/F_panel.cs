@@ -30,7 +30,7 @@ public class F_panel : MonoBehaviour {
 	{
 		AudioListener.pause = true;
 		UnityEngine.Advertisements.Advertisement.Initialize ("YOUR_UNITY_GAME_ID");
-		HeyzapAds.Start ("YOUR_HEYZAP_PUBLISHER_ID", 0);
+		HeyzapAds.Start ("YOUR_HEYZAP_PUBLISHER_ID", HeyzapAds.FLAG_NO_OPTIONS);
 		HZInterstitialAd.Fetch ();
 		if (Admob.Instance().isInterstitialReady())
 		{

@@ -4,7 +4,7 @@ using System;
 
 namespace Heyzap {
 	public static class HeyzapAds {
-		public const int FLAG_NO_OPTIONS = 1;
+		public const int FLAG_NO_OPTIONS = 0;
 		public static bool started;
 		public static void Start (string publisherId, int options) { started = true; }
 	}

@@ -79,7 +79,7 @@ public class RuleTests : GameTest {
 		Advertisement.Initialize ("");
 		ads.loadindvideoads ();
 		Assert.Equal (1, Advertisement.shown);
-		HeyzapAds.Start ("", 0);
+		HeyzapAds.Start ("", HeyzapAds.FLAG_NO_OPTIONS);
 		ads.DElayfail ();
 		Assert.Equal ((1, 1), (Advertisement.shown, HZVideoAd.shown));
 		admob.initAdmob ("", "");
