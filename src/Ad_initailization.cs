@@ -143,8 +143,8 @@ public class Ad_initailization : MonoBehaviour {
 		{
 			Admob.Instance().showInterstitial();
 
-		}else if (Heyzap.HZVideoAd.isAvailable()) {
-			Heyzap.HZVideoAd.show ();
+		}else if (HZVideoAd.isAvailable()) {
+			HZVideoAd.show ();
 		} else if (Advertisement.IsReady ())
 		{
 			Advertisement.Show ();

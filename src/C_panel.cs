@@ -93,8 +93,8 @@ public class C_panel : MonoBehaviour {
 
 		// Tries AdMob, then Unity Ads. Heyzap video is the last choice and is called without an
 		// availability check.
-		if (admob.Admob.Instance ().isInterstitialReady ()) {
-			admob.Admob.Instance ().showInterstitial ();
+		if (Admob.Instance ().isInterstitialReady ()) {
+			Admob.Instance ().showInterstitial ();
 
 
 		} else if (Advertisement.IsReady ()) {

@@ -29,7 +29,7 @@ public class F_panel : MonoBehaviour {
 	public void OnEnable()
 	{
 		AudioListener.pause = true;
-		UnityEngine.Advertisements.Advertisement.Initialize ("YOUR_UNITY_GAME_ID");
+		Advertisement.Initialize ("YOUR_UNITY_GAME_ID");
 		HeyzapAds.Start ("YOUR_HEYZAP_PUBLISHER_ID", HeyzapAds.FLAG_NO_OPTIONS);
 		HZInterstitialAd.Fetch ();
 		if (Admob.Instance().isInterstitialReady())
