@@ -5,7 +5,7 @@ public class Camtwo : MonoBehaviour {
 	/// <summary>
 	/// This field is static, so every Camtwo shares it and it keeps its value across scene loads.
 	/// </summary>
-	public static int a;
+	public static int viewNo;
 	public Transform[] views;
 	public float transitionSpeed;
 	Transform currentView;
@@ -19,22 +19,22 @@ public class Camtwo : MonoBehaviour {
 	void Update () 
 	{
 		// Only values 0 to 3 choose a view. For any other value the previous view is kept.
-		if (a == 0)
+		if (viewNo == 0)
 		{
 			currentView = views [0];
 		}
-		if (a == 1) {
+		if (viewNo == 1) {
 			currentView = views [1];
 		}
-		if (a == 2) {
+		if (viewNo == 2) {
 			currentView = views [2];
 		}
-		if (a == 3) {
+		if (viewNo == 3) {
 			currentView = views [3];
 		}
 		if (Input.GetKeyDown (KeyCode.Alpha5))
 		{
-			// When a is 0 to 3, views[4] is replaced again on the next frame.
+			// When viewNo is 0 to 3, views[4] is replaced again on the next frame.
 			currentView = views [4];
 
 		}
@@ -60,22 +60,22 @@ public class Camtwo : MonoBehaviour {
 	/// </summary>
 	public void Next()
 	{
-		if (a == 0) {
-			a = 1;
+		if (viewNo == 0) {
+			viewNo = 1;
 			prevbtn.SetActive (true);
-		} else if (a == 1) {
-			a = 2;
-		} else if (a == 2) {
-			a = 0;
+		} else if (viewNo == 1) {
+			viewNo = 2;
+		} else if (viewNo == 2) {
+			viewNo = 0;
 			prevbtn.SetActive (false);
 		}
 	}
 
 	public void Previo()
 	{
-		if (a == 1) {
+		if (viewNo == 1) {
 			prevbtn.SetActive (false);
 		}
-		a = a - 1;
+		viewNo = viewNo - 1;
 	}
 }

@@ -11,17 +11,17 @@ public class Matichange : MonoBehaviour {
 		rend = GetComponent<Renderer>();
 		rend.enabled = true;
 
-		if (Camtwo.a == 0)
+		if (Camtwo.viewNo == 0)
         {
 			rend.sharedMaterial = material[0];
 		}
 
-		if (Camtwo.a == 1)
+		if (Camtwo.viewNo == 1)
         {
 			rend.sharedMaterial = material[1];
 		}
 
-		if (Camtwo.a == 2)
+		if (Camtwo.viewNo == 2)
         {
 			rend.sharedMaterial = material[2];
 		}

@@ -22,7 +22,7 @@ public abstract class GameTest {
 		Application.isEditor = false;
 		Mainmenu.levelNo = 0;
 		Mainmenu.num = 1;
-		Camtwo.a = 0;
+		Camtwo.viewNo = 0;
 	}
 
 	/// <summary>Loads a scene as the engine does at the end of a frame; its scripts start on the next one.</summary>

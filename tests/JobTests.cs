@@ -95,13 +95,13 @@ public class JobTests : GameTest {
 		Engine.Frame ();
 		var cam = Script<Camtwo> ();
 		cam.Next ();
-		Assert.Equal ((1, true), (Camtwo.a, On ("prevbtn")));
+		Assert.Equal ((1, true), (Camtwo.viewNo, On ("prevbtn")));
 		cam.Next ();
 		cam.Next ();
-		Assert.Equal ((0, false), (Camtwo.a, On ("prevbtn")));
+		Assert.Equal ((0, false), (Camtwo.viewNo, On ("prevbtn")));
 		cam.Next ();
 		cam.Previo ();
-		Assert.Equal ((0, false), (Camtwo.a, On ("prevbtn")));
+		Assert.Equal ((0, false), (Camtwo.viewNo, On ("prevbtn")));
 		cam.Next ();
 		var from = cam.transform.position;
 		Engine.Frame ();
