@@ -2,16 +2,16 @@ using UnityEngine;
 
 public class ChangeControl : MonoBehaviour {
 	/// <summary>
-	/// These fields are static and outlive the scene, so Start resets abc and steering on every
-	/// load.
+	/// These fields are static and outlive the scene, so Start resets controlNo and steering on
+	/// every load.
 	/// </summary>
-	public static int ChangeControll, abc;
+	public static int ChangeControll, controlNo;
 	public GameObject Mess1,Mess2,Mess3,Mess4,Mess5,Mess6,Mess7,Mess8, Okkk;
 
 	void Start () 
 	{
-		// abc 1 means button steering is active, so the next Controlselect switches to tilt.
-		abc = 1;
+		// controlNo 1 means button steering is active, so the next Controlselect switches to tilt.
+		controlNo = 1;
 		RCC_Settings.Instance.useAccelerometerForSteering = false;
 		RCC_Settings.Instance.useSteeringWheelForSteering = false;
 		RCC_Settings.Instance.useAccelerometerForSteering = false;
@@ -62,17 +62,17 @@ public class ChangeControl : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Toggles between tilt and button steering only. Stering does not change abc, so the next
-	/// toggle still follows abc.
+	/// Toggles between tilt and button steering only. Stering does not change controlNo, so the
+	/// next toggle still follows controlNo.
 	/// </summary>
 	public void Controlselect()
 	{
-		if (abc == 1) {
+		if (controlNo == 1) {
 			Tillt ();
-			abc = 2;
-		} else if (abc == 2) {
+			controlNo = 2;
+		} else if (controlNo == 2) {
 			RightLeft ();
-			abc = 1;
+			controlNo = 1;
 		}
 	}
 
