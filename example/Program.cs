@@ -74,7 +74,7 @@ public static class Program {
 		foreach (var root in Engine.objects.Where (o => o.transform.parent == null))
 			Show (root, "  ");
 		Console.WriteLine ("time scale " + Time.timeScale + ", audio paused " + AudioListener.pause + ", volume " + AudioListener.volume);
-		Console.WriteLine ("Mainmenu.levelNo " + Mainmenu.levelNo + ", Mainmenu.num " + Mainmenu.num + ", Camtwo.viewNo " + Camtwo.viewNo);
+		Console.WriteLine ("Mainmenu.levelNo " + Mainmenu.levelNo + ", Mainmenu.modeNo " + Mainmenu.modeNo + ", Camtwo.viewNo " + Camtwo.viewNo);
 		Console.WriteLine ("PlayerPrefs: " + string.Join (", ", PlayerPrefs.values.Select (p => p.Key + "=" + p.Value)));
 		Console.WriteLine ("steering: accelerometer " + RCC_Settings.Instance.useAccelerometerForSteering + ", steering wheel " + RCC_Settings.Instance.useSteeringWheelForSteering);
 		Console.WriteLine ("ad slots: " + string.Join (", ", admob.Admob.Instance ().banners.Select (p => p.Key + " (" + p.Value + ")")));

@@ -9,7 +9,7 @@ public class Mainmenu : MonoBehaviour {
   
    public static  bool Vari=true;
 
-	public static int num=1;
+	public static int modeNo=1;
 	public static int i=1;
 
 	public static int levelNo;
@@ -50,12 +50,12 @@ public class Mainmenu : MonoBehaviour {
 	
 	void Start () {
 	
-		if (num==2) {
+		if (modeNo==2) {
 			Level_selectioncity.SetActive (true);
 			Main.SetActive (false);
 		}
 
-		else if (num==3) {
+		else if (modeNo==3) {
 			Level_selectionoffroad.SetActive(true);
 			Main.SetActive (false);	
 		}

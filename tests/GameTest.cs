@@ -21,7 +21,7 @@ public abstract class GameTest {
 		RCC_Settings.Instance = new RCC_Settings ();
 		Application.isEditor = false;
 		Mainmenu.levelNo = 0;
-		Mainmenu.num = 1;
+		Mainmenu.modeNo = 1;
 		Camtwo.viewNo = 0;
 	}
 

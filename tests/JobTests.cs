@@ -77,7 +77,7 @@ public class JobTests : GameTest {
 		Play (12);
 		Script<Gameplay> ().Next ();
 		Engine.Frame ();
-		Assert.Equal ((3, "Secondloading"), (Mainmenu.num, Engine.sceneName));
+		Assert.Equal ((3, "Secondloading"), (Mainmenu.modeNo, Engine.sceneName));
 		Engine.Frame ();
 		Assert.Equal ("300x250 at top centre", Admob.Instance ().banners ["large"]);
 		Engine.Wait (1);
@@ -230,7 +230,7 @@ public class JobTests : GameTest {
 		Engine.Frame ();
 		Script<Gameplay> ().Menu ();
 		Engine.Frame ();
-		Assert.Equal ((1, "Secondloading"), (Mainmenu.num, Engine.sceneName));
+		Assert.Equal ((1, "Secondloading"), (Mainmenu.modeNo, Engine.sceneName));
 	}
 
 	[Fact]

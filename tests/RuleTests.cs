@@ -19,14 +19,14 @@ public class RuleTests : GameTest {
 		Assert.All (new [] { "level_20", "Offroad", "Ter", "Elpha2", "Rik3", "Track1", "Mess8" }, n => Assert.True (On (n), n));
 		Assert.All (new [] { "car6", "car9", "City" }, n => Assert.False (On (n), n));
 		Assert.Equal ((2, 3), (Obj ("Elpha2").GetComponent<splineMove> ().startPoint, Obj ("Rik3").GetComponent<splineMove> ().startPoint));
-		Mainmenu.num = 1;
+		Mainmenu.modeNo = 1;
 		Play (0);
 		Assert.True (On ("Slevel") && On ("overpanel"));
 		Assert.DoesNotContain (Enumerable.Range (1, 20), n => On ("level_" + n));
 		Assert.DoesNotContain (Enumerable.Range (1, 8), n => On ("Mess" + n));
 		Assert.Equal ("banner banner 320x50 at top left", Slots ());
 		Script<Gameplay> ().Next ();
-		Assert.Equal (1, Mainmenu.num);
+		Assert.Equal (1, Mainmenu.modeNo);
 	}
 
 	[Fact]

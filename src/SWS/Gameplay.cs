@@ -518,19 +518,20 @@ public class Gameplay : MonoBehaviour {
 		
 	}
 	/// <summary>
-	/// Stores in Mainmenu.num which group the level belongs to: 2 for levels 1 to 10 and 3 for
-	/// levels 11 to 20. It then opens scene 2. Any other levelNo leaves num as it was.
+	/// Stores in Mainmenu.modeNo which mode the level belongs to: 2 for the city, levels 1 to 10,
+	/// and 3 for off-road, levels 11 to 20. It then opens scene 2. Any other levelNo leaves modeNo
+	/// as it was.
 	/// </summary>
 	public void Next() 
 	{
 		if (Mainmenu.levelNo == 1 || Mainmenu.levelNo == 2 || Mainmenu.levelNo == 3 || Mainmenu.levelNo == 4 || Mainmenu.levelNo == 5 || Mainmenu.levelNo == 6 || Mainmenu.levelNo == 7 || Mainmenu.levelNo == 8 || Mainmenu.levelNo == 9 || Mainmenu.levelNo == 10) 
 		{
 			
-			Mainmenu.num = 2;
+			Mainmenu.modeNo = 2;
 		} 
 		else if (Mainmenu.levelNo == 11 || Mainmenu.levelNo == 12 || Mainmenu.levelNo == 13 || Mainmenu.levelNo == 14 || Mainmenu.levelNo == 15 || Mainmenu.levelNo == 16 || Mainmenu.levelNo == 17 || Mainmenu.levelNo == 18 || Mainmenu.levelNo == 19 || Mainmenu.levelNo == 20) 
 		{
-			Mainmenu.num = 3;
+			Mainmenu.modeNo = 3;
 		}
 		
 		SceneManager.LoadScene (2);
