@@ -17,7 +17,7 @@ public class LoadingFirst : MonoBehaviour {
 		Admob.Instance().removeBanner("");
 		Admob.Instance().showBannerRelative(new AdSize(300,250), AdPosition.TOP_LEFT, 0,"large");
 		Invoke("Chalo",1.0f);
-		StartCoroutine(Abcd());
+		StartCoroutine(LoadGameplay());
 	}
 	
 	// Update is called once per frame
@@ -34,7 +34,7 @@ public class LoadingFirst : MonoBehaviour {
 	/// <summary>
 	/// Opens build index 1 after 2 seconds, one second after Chalo runs.
 	/// </summary>
-	IEnumerator Abcd()
+	IEnumerator LoadGameplay()
 	{
 		yield return new WaitForSeconds(2f);
 		Application.LoadLevel(1);
