@@ -12,7 +12,7 @@ using UnityEngine.Advertisements;
 using UnityEngine.UI;
 using Xunit;
 
-/// <summary>One test a job of shared/jobs.md, run through the example's scenes.</summary>
+/// <summary>One test for each thing the game does, run through the example's scenes.</summary>
 public class JobTests : GameTest {
 	[Fact]
 	public void SplashOpensTheMenu () {
